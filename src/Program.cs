@@ -261,10 +261,9 @@ namespace poauthpo_ {
         {
             try
             {
-                // This returns a boxed true for every context name. GetContextValue_Start, _End
-                // and _ErrHdlr return null instead. A caller that tests this result for null or
-                // casts it to a string will see a bool here.
-                return true;
+                // Null means no context value is supplied, as GetContextValue_Start, _End and
+                // _ErrHdlr return.
+                return null;
             }
             catch (Exception ex)
             {
@@ -1452,8 +1451,7 @@ namespace poauthpo_ {
 
         }
         /// <summary>
-        /// This stage belongs to PreProcess2 but records code ILBO0011 and the label PreProcess1().
-        /// Its entries appear under PreProcess1.
+        /// This stage belongs to PreProcess2 and records code ILBO0012 under the label PreProcess2().
         /// </summary>
         public bool PreProcess2_After_ExecuteService(ref Dictionary<string, object> htContextItems)
         {
@@ -1464,7 +1462,7 @@ namespace poauthpo_ {
             }
             catch (Exception ex)
             {
-                FillMessageObject("poauthpoent : PreProcess1()", "ILBO0011", ex.Message);
+                FillMessageObject("poauthpoent : PreProcess2()", "ILBO0012", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -1477,7 +1475,7 @@ namespace poauthpo_ {
             }
             catch (Exception ex)
             {
-                FillMessageObject("poauthpoent : PreProcess1()", "ILBO0011", ex.Message);
+                FillMessageObject("poauthpoent : PreProcess2()", "ILBO0012", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -1567,7 +1565,7 @@ namespace poauthpo_ {
             }
         }
         /// <summary>
-        /// This stage belongs to PreProcess3 but records ILBO0011 under the label PreProcess1().
+        /// This stage belongs to PreProcess3 and records ILBO0013 under the label PreProcess3().
         /// </summary>
         public bool PreProcess3_After_ExecuteService(ref Dictionary<string, object> htContextItems)
         {
@@ -1578,7 +1576,7 @@ namespace poauthpo_ {
             }
             catch (Exception ex)
             {
-                FillMessageObject("poauthpoent : PreProcess1()", "ILBO0011", ex.Message);
+                FillMessageObject("poauthpoent : PreProcess3()", "ILBO0013", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -1591,7 +1589,7 @@ namespace poauthpo_ {
             }
             catch (Exception ex)
             {
-                FillMessageObject("poauthpoent : PreProcess1()", "ILBO0011", ex.Message);
+                FillMessageObject("poauthpoent : PreProcess3()", "ILBO0013", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -1652,8 +1650,7 @@ namespace poauthpo_ {
             }
         }
         /// <summary>
-        /// Null means no context value is supplied by this stage. This differs from the boxed true
-        /// returned by GetContextValue.
+        /// Null means no context value is supplied by this stage, as GetContextValue returns.
         /// </summary>
         public object GetContextValue_Start(ref string sContextName, ref Dictionary<string, object> htContextItems)
         {
