@@ -93,14 +93,15 @@ namespace poauthpo_ {
             // The service that the event runs goes by the event's name; no handler or data broker
             // is handed on, and the service is taken to have succeeded.
             string sTargetURL;
+            IMessage IMsg = ISManager.GetMessageObject();
             Stage("PerformTask_Start", sControlID, sEventName, "", null, htContextItems);
             Print("PerformTask(" + sControlID + ", " + sEventName + ")", Answer(ilbo.PerformTask(sControlID, sEventName, "", out sTargetURL)) + ", sTargetURL = " + Answer(sTargetURL));
-            Stage("PerformTask_After_Context", sControlID, sEventName, "", null, htContextItems, ISMContext, ISManager, ISManager.GetMessageObject(), null, null);
-            Stage("PerformTask_Before_ExecuteService", sControlID, sEventName, "", null, htContextItems, ISMContext, ISManager, ISManager.GetMessageObject(), null, null);
+            Stage("PerformTask_After_Context", sControlID, sEventName, "", null, htContextItems, ISMContext, ISManager, IMsg, null, null);
+            Stage("PerformTask_Before_ExecuteService", sControlID, sEventName, "", null, htContextItems, ISMContext, ISManager, IMsg, null, null);
             Stage("ExecuteService_Start", sEventName);
             Stage("ExecuteService_End", sEventName);
-            Stage("PerformTask_After_ExecuteService", sControlID, sEventName, "", null, htContextItems, ISMContext, ISManager, ISManager.GetMessageObject(), null, null, true);
-            Stage("PerformTask_End", sControlID, sEventName, "", null, htContextItems, ISMContext, ISManager, ISManager.GetMessageObject(), null, null, true);
+            Stage("PerformTask_After_ExecuteService", sControlID, sEventName, "", null, htContextItems, ISMContext, ISManager, IMsg, null, null, true);
+            Stage("PerformTask_End", sControlID, sEventName, "", null, htContextItems, ISMContext, ISManager, IMsg, null, null, true);
 
             foreach (string[] dataItem in dataItems)
             {
