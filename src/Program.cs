@@ -292,7 +292,7 @@ namespace poauthpo_ {
         /// <summary>
         /// This is the Hashtable twin of the hook above. Its return value must match.
         /// </summary>
-        public bool Constructor_Start(ref System.Collections.Hashtable htContextItems)
+        public bool Constructor_Start(ref Hashtable htContextItems)
         {
             try
             {
@@ -319,7 +319,7 @@ namespace poauthpo_ {
                 throw new Exception(ex.Message, ex);
             }
         }
-        public bool Constructor_After_AddViewInfo(ref System.Collections.Hashtable htContextItems)
+        public bool Constructor_After_AddViewInfo(ref Hashtable htContextItems)
         {
             try
             {
@@ -346,7 +346,7 @@ namespace poauthpo_ {
                 throw new Exception(ex.Message, ex);
             }
         }
-        public bool Constructor_After_InitializeControls(ref System.Collections.Hashtable htContextItems)
+        public bool Constructor_After_InitializeControls(ref Hashtable htContextItems)
         {
             try
             {
